@@ -11,8 +11,8 @@ public class FirstPersonBlink : BaseScript
 {
     private bool isBlinking = false;
     private DateTime nextBlinkTime;
-    private readonly int BlinkDurationIn = 150; // Time for the blink fade-in in milliseconds
-    private readonly int BlinkDurationOut = 150; // Time for the blink fade-out in milliseconds
+    private readonly int BlinkFadeOutDuration = 150; // Time for the blink fade-out in milliseconds
+    private readonly int BlinkFadeInDuration = 150; // Time for the blink fade-in in milliseconds
     private readonly int BlinkInterval = 10000; // Time between blinks in milliseconds
 
     public FirstPersonBlink()
@@ -46,7 +46,7 @@ public class FirstPersonBlink : BaseScript
             // Stop blinking when not in first-person view mode
             if (isBlinking)
             {
-                API.DoScreenFadeIn(BlinkDurationOut);
+                API.DoScreenFadeIn(BlinkFadeInDuration);
                 API.AnimpostfxStop("SwitchShortMichaelIn");
             }
             isBlinking = false;
@@ -58,18 +58,18 @@ public class FirstPersonBlink : BaseScript
     private void StartBlink()
     {
         isBlinking = true;
-        // While blinking, nextBlinkTime holds the start time; HandleBlink fades back in 150 ms
-        // after it.
+        // While blinking, nextBlinkTime holds the start time; HandleBlink fades back in
+        // BlinkFadeOutDuration after it.
         nextBlinkTime = DateTime.Now; // Mark when the blink started
         API.AnimpostfxPlay("SwitchShortMichaelIn", 0, true); // Start the blink post-effect
-        API.DoScreenFadeOut(BlinkDurationIn); // Fade out
+        API.DoScreenFadeOut(BlinkFadeOutDuration); // Fade out
     }
 
     private void HandleBlink()
     {
-        if (DateTime.Now >= nextBlinkTime.AddMilliseconds(BlinkDurationIn))
+        if (DateTime.Now >= nextBlinkTime.AddMilliseconds(BlinkFadeOutDuration))
         {
-            API.DoScreenFadeIn(BlinkDurationOut); // Fade back in
+            API.DoScreenFadeIn(BlinkFadeInDuration); // Fade back in
             API.AnimpostfxStop("SwitchShortMichaelIn"); // Stop the post-effect
             isBlinking = false;
             nextBlinkTime = DateTime.Now.AddMilliseconds(BlinkInterval); // Set the next blink time
